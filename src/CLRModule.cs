@@ -1,0 +1,166 @@
+namespace ImporterWrapper
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Windows.Controls;
+    using System.Windows.Interop;
+
+    public class CPreviewHwndHost : HwndHost, IKeyboardInputSink
+    {
+        private IPlayControl m_pEditor;
+        private IntPtr m_hWnd;
+        private IntPtr m_hWndParent;
+        private CallbackFunc m_pCallbackFunc;
+        private int m_width;
+        private int m_height;
+        private int m_topLeftX;
+        private int m_topLeftY;
+        private double left;
+        private double right;
+        private double top;
+        private double bottom;
+        private bool isIlink;
+        private bool isDVD;
+        private IKeyboardInputSite site;
+        public CVolumeControl pVolumeControl;
+        public IVolumeCallback m_callback;
+
+        public CPreviewHwndHost(int topLeftX, int topLeftY, int width, int height)
+        {
+            this.m_callback = null;
+            this.m_pEditor = null;
+            this.m_hWnd = (IntPtr) 0;
+            this.m_hWndParent = (IntPtr) 0;
+            this.m_pCallbackFunc = null;
+            this.m_width = width;
+            this.m_height = height;
+            this.m_topLeftX = topLeftX;
+            this.m_topLeftY = topLeftY;
+            this.isIlink = false;
+            this.isDVD = false;
+            try
+            {
+                // Only this constructor creates a CVolumeControl.
+                this.pVolumeControl = new CVolumeControl();
+            }
+            catch
+            {
+                // Releases the HwndHost before rethrowing, because a constructor that throws hands
+                // the caller no reference to dispose.
+                base.Dispose(true);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Leaves pVolumeControl null, so SetWindowToHandler never initialises volume for hosts
+        /// built this way.
+        /// </summary>
+        public CPreviewHwndHost()
+        {
+            this.m_pEditor = null;
+            this.m_hWnd = (IntPtr) 0;
+            this.m_hWndParent = (IntPtr) 0;
+            this.m_pCallbackFunc = null;
+            this.m_width = 0;
+            this.m_height = 0;
+            this.m_topLeftX = 0;
+            this.m_topLeftY = 0;
+            this.isIlink = false;
+            this.isDVD = false;
+            this.pVolumeControl = null;
+        }
+
+        protected override void DestroyWindowCore(HandleRef hwnd)
+        {
+        }
+
+        public void SetCallback(CallbackFunc callback)
+        {
+            this.m_pCallbackFunc = callback;
+        }
+
+        public void SetManagedClass(IPlayControl pEditor)
+        {
+            this.m_pEditor = pEditor;
+        }
+
+        /// <summary>
+        /// U1 marshals the bool as a single byte for native callers. This always returns true.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool SetDVDFlags([MarshalAs(UnmanagedType.U1)] bool flag)
+        {
+            this.isDVD = flag;
+            return true;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool SetIlinkFlag([MarshalAs(UnmanagedType.U1)] bool flag)
+        {
+            this.isIlink = flag;
+            return true;
+        }
+
+        public void SetVolumnCallback(IVolumeCallback callback)
+        {
+            this.m_callback = callback;
+        }
+
+        public void SetWindowToHandler()
+        {
+            IPlayControl control = this.m_pEditor;
+            // Without an IPlayControl set through SetManagedClass, this does nothing and the
+            // volume control is not rebound either.
+            if (control != null)
+            {
+                control.InitPlay(this.m_hWnd, this.m_hWndParent);
+                CVolumeControl control2 = this.pVolumeControl;
+                if (control2 != null)
+                {
+                    // Runs UnInit before Init so the volume control binds to the current m_hWnd
+                    // each time this is called.
+                    control2.UnInit();
+                    this.pVolumeControl.Init(this.m_hWnd);
+                }
+            }
+        }
+
+        public virtual IKeyboardInputSite KeyboardInputSite
+        {
+            get
+            {
+                return this.site;
+            }
+            set
+            {
+                this.site = value;
+            }
+        }
+    }
+
+    public interface DiscEventObserverRef
+    {
+        void Update(discEventCode eventCode, string fileName, string ThumbName, int currentNo, int TotalNum, int progress, int totalProgress, int remainTime);
+    }
+
+    /// <summary>
+    /// Values do not follow declaration order and callers depend on the numbers. The default value
+    /// 0 is InsufficiencyDiskFreeSpace, not OK (9).
+    /// </summary>
+    public enum ERRORTYPE
+    {
+        Percentage = 10,
+        ExtractThumbnail = 11,
+        OK = 9,
+        InsufficiencyDiskFreeSpace = 0,
+        NotExistDestinationPath = 1,
+        Unknown = 2,
+        FileAlreadyExist = 3,
+        SourceFileIsNotExist = 4,
+        DirNotExist = 5,
+        copyCancel = 6,
+        driveLost = 7,
+        driveAdd = 8
+    }
+}
