@@ -2,6 +2,7 @@ namespace ImporterWrapper
 {
     using System;
     using System.Runtime.InteropServices;
+    using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Interop;
 
@@ -71,8 +72,54 @@ namespace ImporterWrapper
             this.pVolumeControl = null;
         }
 
+        protected override HandleRef BuildWindowCore(HandleRef hwndParent)
+        {
+            this.m_hWndParent = hwndParent.Handle;
+            this.m_hWnd = CreateWindowEx(0, "static", "", WS_CHILD | WS_VISIBLE | WS_CLIPCHILDREN,
+                this.m_topLeftX, this.m_topLeftY, this.m_width, this.m_height,
+                this.m_hWndParent, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+            return new HandleRef(this, this.m_hWnd);
+        }
+
         protected override void DestroyWindowCore(HandleRef hwnd)
         {
+            DestroyWindow(hwnd.Handle);
+        }
+
+        /// <summary>
+        /// Hands the volume changes that CVolumeControl posts to m_callback, and every message of
+        /// the preview window to m_pCallbackFunc.
+        /// </summary>
+        protected override IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+        {
+            if (msg == CVolumeControl.WM_VOLUMECHANGED && this.m_callback != null)
+            {
+                this.m_callback.OnNotifyVolumeStatus(wParam != IntPtr.Zero);
+                this.m_callback.OnNotifyVolumeChange(lParam.ToInt32());
+            }
+            if (this.m_pCallbackFunc != null)
+            {
+                this.m_pCallbackFunc(msg, wParam, lParam);
+            }
+            return base.WndProc(hwnd, msg, wParam, lParam, ref handled);
+        }
+
+        protected override void OnWindowPositionChanged(Rect rcBoundingBox)
+        {
+            base.OnWindowPositionChanged(rcBoundingBox);
+            this.left = rcBoundingBox.Left;
+            this.right = rcBoundingBox.Right;
+            this.top = rcBoundingBox.Top;
+            this.bottom = rcBoundingBox.Bottom;
+            this.SetPreviewRect();
+        }
+
+        private void SetPreviewRect()
+        {
+            if (this.m_pEditor != null)
+            {
+                this.m_pEditor.SetPreviewRect((int) this.left, (int) this.top, (int) this.right, (int) this.bottom);
+            }
         }
 
         public void SetCallback(CallbackFunc callback)
@@ -107,14 +154,15 @@ namespace ImporterWrapper
             this.m_callback = callback;
         }
 
-        public void SetWindowToHandler()
+        public unsafe void SetWindowToHandler()
         {
             IPlayControl control = this.m_pEditor;
             // Without an IPlayControl set through SetManagedClass, this does nothing and the
             // volume control is not rebound either.
             if (control != null)
             {
-                control.InitPlay(this.m_hWnd, this.m_hWndParent);
+                control.InitPlay((HWND__*) this.m_hWnd, (HWND__*) this.m_hWndParent);
+                this.SetPreviewRect();
                 CVolumeControl control2 = this.pVolumeControl;
                 if (control2 != null)
                 {
@@ -137,7 +185,23 @@ namespace ImporterWrapper
                 this.site = value;
             }
         }
+
+        private const int WS_CHILD = 0x40000000;
+        private const int WS_VISIBLE = 0x10000000;
+        private const int WS_CLIPCHILDREN = 0x02000000;
+
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        private static extern IntPtr CreateWindowEx(int exStyle, string className, string windowName, int style,
+            int x, int y, int width, int height, IntPtr hWndParent, IntPtr hMenu, IntPtr hInstance, IntPtr param);
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyWindow(IntPtr hWnd);
     }
+
+    /// <summary>
+    /// Receives each message of the preview window (see CPreviewHwndHost.SetCallback).
+    /// </summary>
+    public delegate void CallbackFunc(int msg, IntPtr wParam, IntPtr lParam);
 
     public interface DiscEventObserverRef
     {

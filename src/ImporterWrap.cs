@@ -355,5 +355,31 @@ namespace ImporterWrapper
 		public string referenceDateTime;
 	}
 
+	// The native window handle that IPlayControl.InitPlay takes.
+	public struct HWND__
+	{
+		public int unused;
+	}
+
+	// The values of IDLNACallbackRef's "Progress in time" notification.
+	public struct ProgressInTime
+	{
+		public uint num;
+		public uint percent;
+		public uint remaintime;
+		public int totalPercent;
+	}
+
+	// The progress that DiscEventObserverRef.Update passes.
+	public struct ProgressInfo
+	{
+		public string fileName;
+		public string ThumbName;
+		public int currentNo;
+		public int TotalNum;
+		public int progress;
+		public int totalProgress;
+	}
+
 	#endregion
 }
