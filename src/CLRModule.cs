@@ -30,8 +30,8 @@ namespace ImporterWrapper
         {
             this.m_callback = null;
             this.m_pEditor = null;
-            this.m_hWnd = (IntPtr) 0;
-            this.m_hWndParent = (IntPtr) 0;
+            this.m_hWnd = IntPtr.Zero;
+            this.m_hWndParent = IntPtr.Zero;
             this.m_pCallbackFunc = null;
             this.m_width = width;
             this.m_height = height;
@@ -60,8 +60,8 @@ namespace ImporterWrapper
         public CPreviewHwndHost()
         {
             this.m_pEditor = null;
-            this.m_hWnd = (IntPtr) 0;
-            this.m_hWndParent = (IntPtr) 0;
+            this.m_hWnd = IntPtr.Zero;
+            this.m_hWndParent = IntPtr.Zero;
             this.m_pCallbackFunc = null;
             this.m_width = 0;
             this.m_height = 0;
