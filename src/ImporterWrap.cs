@@ -70,7 +70,7 @@ namespace ImporterWrapper
         /// The result is read as a one-byte bool. Implementers need unsafe code enabled because the
         /// window handles are raw native pointers.
         /// </summary>
-        [return: MarshalAsAttribute(UnmanagedType.U1)]
+        [return: MarshalAs(UnmanagedType.U1)]
         unsafe bool InitPlay(HWND__* hwnd, HWND__* hParentWnd);
         void SetPreviewRect(int left, int top, int right, int bottom);
     }
