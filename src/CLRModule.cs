@@ -156,19 +156,17 @@ namespace ImporterWrapper
 
         public unsafe void SetWindowToHandler()
         {
-            IPlayControl control = this.m_pEditor;
             // Without an IPlayControl set through SetManagedClass, this does nothing and the
             // volume control is not rebound either.
-            if (control != null)
+            if (this.m_pEditor != null)
             {
-                control.InitPlay((HWND__*) this.m_hWnd, (HWND__*) this.m_hWndParent);
+                this.m_pEditor.InitPlay((HWND__*) this.m_hWnd, (HWND__*) this.m_hWndParent);
                 this.SetPreviewRect();
-                CVolumeControl control2 = this.pVolumeControl;
-                if (control2 != null)
+                if (this.pVolumeControl != null)
                 {
                     // Runs UnInit before Init so the volume control binds to the current m_hWnd
                     // each time this is called.
-                    control2.UnInit();
+                    this.pVolumeControl.UnInit();
                     this.pVolumeControl.Init(this.m_hWnd);
                 }
             }
